@@ -137,6 +137,42 @@ public class LauncherTests : IDisposable {
 		Assert.Equal(new[] { "1ST", cleared }, Screen().Skip(2).Take(2));
 	}
 
+	[Fact]
+	public void StopHoldsTheTimerAndTheCubesResumePlaysOnAndGiveUpFromStopReturnsThere() {
+		StartGame(2);
+		player.Command(Stop);
+		Assert.Equal(new[] { "Resume", "Give Up" }, Screen().Take(2));
+		float time = Timer();
+		int[][] stood = Cells();
+		player.Command("swipe 256 493 256 453");
+		player.Command("wait 1");
+		Assert.Equal(time, Timer());
+		Assert.Equal(stood, Cells());
+
+		player.Command(Resume);
+		Assert.Equal(new[] { "Stop", "Give Up" }, Screen().Take(2));
+		Assert.True(Timer() > time);
+
+		player.Command(Stop);
+		player.Command(GiveUp);
+		player.Command(No);
+		Assert.Equal(new[] { "Resume", "Give Up" }, Screen().Take(2));
+		player.Command(GiveUp);
+		player.Command(Yes);
+		Assert.Equal(new[] { "Start", "Score/Option" }, Screen().Take(2));
+	}
+
+	[Fact]
+	public void ASidewaysSwipeOnTheFrontTopMiddleSquareTurnsTheTopLayer() {
+		StartGame(2);
+		int[][] before = Cells();
+
+		player.Command("swipe 300 386 340 366");
+		AssertTurned(before, 1, 2);
+		player.Command("swipe 340 366 300 386");
+		Assert.Equal(before, Cells());
+	}
+
 	// Taps Start, runs the shuffle a frame at a time and gives the number of turns; the cubes stay hidden until the last.
 	private int TapStartAndCountTurns() {
 		player.Frame(true, 348, 648);

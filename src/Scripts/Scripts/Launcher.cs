@@ -195,6 +195,14 @@ public class Launcher : MonoBehaviour {
 
 		case eState.eState_Running:
 
+			if (GUI.Button(new Rect(button1_x, button1_y, button1_width, button1_height), "")) {
+
+				setState(eState.eState_Stopped);
+
+			}
+			
+			GUI.Label(new Rect(text_stop_x, text_stop_y, text_stop_width, text_stop_height), LABEL_STOP, style);
+
 			if (GUI.Button(new Rect(button2_x, button2_y, button2_width, button2_height), "")) {
 
 				setState(eState.eState_Giveup);
@@ -1128,9 +1136,9 @@ public class Launcher : MonoBehaviour {
 		}else if ((hitStart.point.x <= 1.5f && hitStart.point.x >= 0.5f && hitStart.point.y <= 2.5f && hitStart.point.y >= 1.5f && hitStart.point.z >= -0.501f && hitStart.point.z <= -0.499f)) {
 			if (xLength > yLength) {
 				if (hitStart.point.x > hitEnd.point.x) {
-					ePat = ePattern.ePattern_D;
+					ePat = ePattern.ePattern_B;
 				} else {
-					ePat = ePattern.ePattern_C;
+					ePat = ePattern.ePattern_A;
 				}
 			} else {
 				if (hitStart.point.y > hitEnd.point.y) {
