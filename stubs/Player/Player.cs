@@ -9,8 +9,8 @@ using System.Threading;
 using UnityEngine;
 
 public class Player {
-	public const int Width = 480;
-	public const int Height = 800;
+	private const int Width = 480;
+	private const int Height = 800;
 	private const string Usage = "commands: tap X Y | swipe X1 Y1 X2 Y2 | wait S | quit   (pixels from the top-left)";
 
 	// Cube n is cubes[n - 1].
@@ -52,7 +52,7 @@ public class Player {
 			last = now;
 			return delta;
 		});
-		player.Run(0.5f);
+		player.Frame(false, 0, 0);
 		Console.WriteLine(Usage);
 		Console.WriteLine(player.Show());
 		string line;
@@ -102,14 +102,14 @@ public class Player {
 		return Time.deltaTime;
 	}
 
-	public void Run(float seconds) {
+	private void Run(float seconds) {
 		for (float time = 0; time < seconds; ) {
 			time += Frame(false, 0, 0);
 		}
 	}
 
 	// The texts that OnGUI drew in the last frame, then where the cubes stand.
-	public string Show() {
+	private string Show() {
 		StringBuilder screen = new StringBuilder("screen: " + string.Join(" | ", GUI.drawn.FindAll(text => text != "")));
 		if (!cubes[0].renderer.enabled) {
 			return screen.Append("\ncubes: hidden").ToString();
