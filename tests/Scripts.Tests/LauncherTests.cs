@@ -198,11 +198,11 @@ public class LauncherTests : IDisposable {
 	// Starts a game of one shuffle and turns back the layer that it turned.
 	private void Clear() {
 		StartGame(1);
-		int[][] moved = Enumerable.Range(0, 27).Where(i => !Cell(i).SequenceEqual(Home(i))).Select(Home).ToArray();
-		int axis = Enumerable.Range(0, 3).First(a => moved.All(home => home[a] == moved[0][a]));
-		string[] swipe = Swipes[axis, moved[0][axis]].Split(' ');
-		int cube = Array.FindIndex(Enumerable.Range(0, 27).Select(Home).ToArray(), home => home.SequenceEqual(moved[0]));
-		bool turnedPositive = Cell(cube).SequenceEqual(Turned(moved[0], axis));
+		int[] moved = Enumerable.Range(0, 27).Where(i => !Cell(i).SequenceEqual(Home(i))).ToArray();
+		int[] home = Home(moved[0]);
+		int axis = Enumerable.Range(0, 3).First(a => moved.All(i => Home(i)[a] == home[a]));
+		string[] swipe = Swipes[axis, home[axis]].Split(' ');
+		bool turnedPositive = Cell(moved[0]).SequenceEqual(Turned(home, axis));
 		player.Command("swipe " + (turnedPositive ? string.Join(" ", swipe[2], swipe[3], swipe[0], swipe[1]) : string.Join(" ", swipe)));
 	}
 
