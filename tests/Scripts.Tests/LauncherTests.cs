@@ -44,6 +44,18 @@ public class LauncherTests : IDisposable {
 		float time = Timer();
 		player.Command("wait 1");
 		Assert.True(Timer() >= time + 1);
+
+		// a long shuffle draws each of the 18 turns
+		player.Command(GiveUp);
+		player.Command(Yes);
+		PlayerPrefs.SetInt("Difficulty", 400);
+		player.Command(Start);
+		HashSet<object> drawn = new HashSet<object>();
+		while (!Screen().Contains("Give Up")) {
+			player.Frame(false, 0, 0);
+			drawn.Add(typeof(Launcher).GetField("rdmTmp", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(player.launcher));
+		}
+		Assert.Equal(18, drawn.Count);
 	}
 
 	[Fact]
@@ -60,6 +72,14 @@ public class LauncherTests : IDisposable {
 		int front = Array.FindIndex(before, cell => cell.SequenceEqual(new[] { 0, 0, 0 }));
 		Assert.Equal(new[] { 0, 2, 0 }, Cell(front));
 		AssertCubesStandWhereTCubesHasThem();
+
+		// rightwards along the front face's middle row and on off the block
+		before = Cells();
+		Drag(256, 473, 314, 444, 460, 380);
+		player.Command("wait 0.5");
+		AssertTurned(before, 1, 1);
+		int left = Array.FindIndex(before, cell => cell.SequenceEqual(new[] { 0, 1, 0 }));
+		Assert.Equal(new[] { 2, 1, 0 }, Cell(left));
 	}
 
 	[Fact]
@@ -116,6 +136,14 @@ public class LauncherTests : IDisposable {
 		player.Command(Yes);
 		Assert.Equal(new[] { "Start", "Score/Option", "00:00:00:00" }, Screen());
 		Assert.Equal(Enumerable.Range(0, 27).Select(Home), Cells());
+
+		// Give Up and Yes in the middle of a turn: the next game's cubes stand where the game has them
+		StartGame(3);
+		Drag(256, 493, 256, 453);
+		Drag(348, 744, 348, 744);
+		player.Command(Yes);
+		player.Command(Start);
+		AssertCubesStandWhereTCubesHasThem();
 	}
 
 	[Fact]
@@ -188,6 +216,14 @@ public class LauncherTests : IDisposable {
 		}
 		Assert.False(Hidden());
 		return turns;
+	}
+
+	// A finger down at the first point, held at each next one and lifted at the last, a frame each.
+	private void Drag(params float[] points) {
+		for (int i = 0; i < points.Length; i += 2) {
+			player.Frame(true, points[i], points[i + 1]);
+		}
+		player.Frame(false, points[points.Length - 2], points[points.Length - 1]);
 	}
 
 	private void StartGame(int shuffles) {

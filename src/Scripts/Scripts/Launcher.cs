@@ -787,7 +787,7 @@ public class Launcher : MonoBehaviour {
 			ePattern rdmAim = ePattern.ePattern_NONE;
 			while(true){
 
-				rdmAim = (ePattern)Random.Range (1, 18);
+				rdmAim = (ePattern)Random.Range (1, 19);
 
 				//前の回転方向と逆回転、あるいは同一の場合はランダムし直し
 				if(shuffleJudgement(rdmTmp,rdmAim)){
@@ -843,7 +843,10 @@ public class Launcher : MonoBehaviour {
 				
 				//タップ中
 				if(Input.GetMouseButton(0) && touchId == touch.fingerId) {
-					Physics.Raycast (camera.ScreenPointToRay(Input.mousePosition), out hitEnd);
+					RaycastHit hit;
+					if (Physics.Raycast (camera.ScreenPointToRay(Input.mousePosition), out hit)) {
+						hitEnd = hit;
+					}
 				}
 				
 				if(Input.GetMouseButtonUp(0) && touchId == touch.fingerId) {
@@ -3121,6 +3124,8 @@ public class Launcher : MonoBehaviour {
 		tCubes [1, 2, 2].transform.rotation = Quaternion.Euler (0, 0, 0);
 		tCubes [2, 2, 2].transform.rotation = Quaternion.Euler (0, 0, 0);
 
+		rotating = false;
+		angle = 0;
 		elapsedTime = 0f;
 		getDifficulty();
 	}
