@@ -140,7 +140,7 @@ public class LauncherTests : IDisposable {
 		// Give Up and Yes in the middle of a turn: the next game's cubes stand where the game has them
 		StartGame(3);
 		Drag(256, 493, 256, 453);
-		Drag(348, 744, 348, 744);
+		Drag(348, 744);
 		player.Command(Yes);
 		player.Command(Start);
 		AssertCubesStandWhereTCubesHasThem();
@@ -203,8 +203,7 @@ public class LauncherTests : IDisposable {
 
 	// Taps Start, runs the shuffle a frame at a time and gives the number of turns; the cubes stay hidden until the last.
 	private int TapStartAndCountTurns() {
-		player.Frame(true, 348, 648);
-		player.Frame(false, 348, 648);
+		Drag(348, 648);
 		int turns = 0;
 		for (int frame = 0; frame < 100 && !Screen().Contains("Give Up"); frame++) {
 			Assert.True(frame == 0 || Hidden());
