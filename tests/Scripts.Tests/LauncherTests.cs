@@ -53,7 +53,7 @@ public class LauncherTests : IDisposable {
 		HashSet<object> drawn = new HashSet<object>();
 		while (!Screen().Contains("Give Up")) {
 			player.Frame(false, 0, 0);
-			drawn.Add(typeof(Launcher).GetField("rdmTmp", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(player.launcher));
+			drawn.Add(typeof(Launcher).GetField("prevPattern", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(player.launcher));
 		}
 		Assert.Equal(18, drawn.Count);
 	}

@@ -104,7 +104,7 @@ public class Launcher : MonoBehaviour {
 	private eState	prevState;
 	private stRotateInfo rotateInfo;
 
-	private ePattern rdmTmp;
+	private ePattern prevPattern;
 
 	void OnGUI (){
 
@@ -544,7 +544,7 @@ public class Launcher : MonoBehaviour {
 		touchId = -1;
 
 		angle = 0;
-		rdmTmp = ePattern.ePattern_NONE;
+		prevPattern = ePattern.ePattern_NONE;
 		shuffleNum = 0;
 		elapsedTime = 0.0f;
 
@@ -790,9 +790,9 @@ public class Launcher : MonoBehaviour {
 				rdmAim = (ePattern)Random.Range (1, 19);
 
 				//前の回転方向と逆回転、あるいは同一の場合はランダムし直し
-				if(shuffleJudgement(rdmTmp,rdmAim)){
+				if(shuffleJudgement(prevPattern,rdmAim)){
 
-					rdmTmp = rdmAim;
+					prevPattern = rdmAim;
 					break;
 				}
 			}
