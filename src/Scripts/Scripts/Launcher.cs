@@ -3186,28 +3186,28 @@ public class Launcher : MonoBehaviour {
 
 		System.Array.Sort (result);
 
-		short rankind = 0;
+		short rankIndex = 0;
 		for (short i = 0; i < RANK_NUM; i++) {
 		
 			if( result[i] == 0){
 				continue;
 			}
 			string resultStr = string.Format("{0:00}:{1:00}:{2:00}:{3:00}", Mathf.Floor(result[i]/3600),Mathf.Floor(result[i]/60 % 60),Mathf.Floor(result[i] % 60),Mathf.Floor(result[i] % 1 * 100));
-			if(rankind == 0){
+			if(rankIndex == 0){
 				rank1st  = resultStr;
-			}else if(rankind == 1){
+			}else if(rankIndex == 1){
 				rank2nd = resultStr;
-			}else if(rankind == 2){
+			}else if(rankIndex == 2){
 				rank3rd = resultStr;
-			}else if(rankind == 3){
+			}else if(rankIndex == 3){
 				rank4th = resultStr;
-			}else if(rankind == 4){
+			}else if(rankIndex == 4){
 				rank5th = resultStr;
 			}else{
 				rank5th = resultStr;
 			}
 
-			rankind++;
+			rankIndex++;
 		}
 	}
 
