@@ -25,7 +25,7 @@ public class Player {
 		Screen.width = Width;
 		Screen.height = Height;
 		GameObject.DestroyAll();
-		for (int n = 1; n <= 27; n++) {
+		for (int n = 1; n <= cubes.Length; n++) {
 			GameObject cube = new GameObject("Cube" + n);
 			cube.tag = "Cube" + n;
 			cube.transform.position = new Vector3((n - 1) % 3, (n - 1) / 3 % 3, (n - 1) / 9);
