@@ -66,10 +66,15 @@ public class LauncherTests : IDisposable {
 		player.Command("tap 20 100");
 		Assert.Equal(before, Cells());
 
-		// up across the front face's left column
-		player.Command("swipe 256 493 256 453");
-		AssertTurned(before, 0, 0);
+		// up across the front face's left column: the layer turns 10 degrees a frame
 		int front = Array.FindIndex(before, cell => cell.SequenceEqual(new[] { 0, 0, 0 }));
+		Drag(256, 493, 256, 453);
+		for (int turned = 10; turned < 90; turned += 10) {
+			Vector3 p = player.cubes[front].transform.position;
+			Assert.Equal(turned - 135, Math.Atan2(p.z - 1, p.y - 1) * 180 / Math.PI, 0.5);
+			player.Frame(false, 0, 0);
+		}
+		AssertTurned(before, 0, 0);
 		Assert.Equal(new[] { 0, 2, 0 }, Cell(front));
 		AssertCubesStandWhereTCubesHasThem();
 

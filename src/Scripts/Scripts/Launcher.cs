@@ -2593,15 +2593,15 @@ public class Launcher : MonoBehaviour {
 		
 		bool rtnVal = false;
 		angle = angle + pAngle;
-		rotateInfo.obj1.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
-		rotateInfo.obj2.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
-		rotateInfo.obj3.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
-		rotateInfo.obj4.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
-		rotateInfo.obj5.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
-		rotateInfo.obj6.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
-		rotateInfo.obj7.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
-		rotateInfo.obj8.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
-		rotateInfo.obj9.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, angle * rotateInfo.angleSign);
+		rotateInfo.obj1.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
+		rotateInfo.obj2.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
+		rotateInfo.obj3.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
+		rotateInfo.obj4.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
+		rotateInfo.obj5.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
+		rotateInfo.obj6.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
+		rotateInfo.obj7.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
+		rotateInfo.obj8.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
+		rotateInfo.obj9.transform.RotateAround (rotateInfo.axial, rotateInfo.direction, pAngle * rotateInfo.angleSign);
 		if(angle >= 90.0f){
 			angle = 0;
 			rtnVal = true;
